@@ -455,7 +455,7 @@ namespace MergeNav
                 while (t0 < t)
                 {
                     // Check whether out of range
-                    if (t0 > nav[nav.Length - 1].time || index == nav.Length - 1)
+                    if (t0 > nav[nav.Length - 1].time || index == nav.Length)
                     {
                         break;
                     }
@@ -513,9 +513,9 @@ namespace MergeNav
                     point_size = 0;
                 }
 
-                // Stops on reaching the last fix. Without this the outer loop could spin, because
+                // Stops once every fix is used. Without this the outer loop could spin, because
                 // t0 no longer advances.
-                if (index == nav.Length - 1)
+                if (index == nav.Length)
                 {
                     break;
                 }
@@ -573,7 +573,7 @@ namespace MergeNav
 
             while (t0 <= nav[nav.Length - 1].time)
             {
-                if (index == nav.Length - 1)
+                if (index == nav.Length)
                 {
                     break;
                 }
@@ -666,7 +666,7 @@ namespace MergeNav
 
             while (t0 <= nav[nav.Length - 1].time)
             {
-                if (index == nav.Length - 1)
+                if (index == nav.Length)
                 {
                     break;
                 }
@@ -762,7 +762,7 @@ namespace MergeNav
                         // back, so repeating this step has no further effect.
                         output_root_modified = output_root.Replace("/", "");
                         output_root = output_root_modified;
-                        outputfilename = folderBrowserDialog1.SelectedPath + "\\" + output_root;
+                        outputfilename = Path.Combine(folderBrowserDialog1.SelectedPath, output_root);
                        
                     }
                      datum = true;
@@ -852,7 +852,7 @@ namespace MergeNav
 
                        output_root = output_root_modified;
 
-                       outputfilename = folderBrowserDialog1.SelectedPath + "\\" + output_root;
+                       outputfilename = Path.Combine(folderBrowserDialog1.SelectedPath, output_root);
 
                    }
                    
