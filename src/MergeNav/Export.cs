@@ -463,8 +463,8 @@ namespace MergeNav
                     TimeSpan dd = nav[index].time - t0;
 
                     // A fix that follows the last used one too closely is skipped, and the clock
-                    // does not move.
-                    if (dd < freq)
+                    // does not move. The first fix has none before it and is always used.
+                    if (dd < freq && index > 0)
                     {
                         index = index + 1;
                         continue;                     
@@ -495,6 +495,7 @@ namespace MergeNav
 
                     Module1.DBFWriteStringAttribute(hDBF, record, (int)1, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss"))); 
 
+                    Module1.delete(psShape);
                     psShape = Module1.SHPCreateSimpleObject((int)Module1.SHPT_ARC, (int)point_size, x_data, y_data, (double*)0);
 
                     Module1.SHPWriteObject(hSHP, -1, psShape);
@@ -513,9 +514,9 @@ namespace MergeNav
                     point_size = 0;
                 }
 
-                // Stops once every fix is used. Without this the outer loop could spin, because
-                // t0 no longer advances.
-                if (index == nav.Length)
+                // Stops once every fix is used, or when dt is 0 and no pass can take a fix. Without
+                // this the outer loop could spin, because t0 no longer advances.
+                if (index == nav.Length || dt <= TimeSpan.Zero)
                 {
                     break;
                 }
@@ -578,7 +579,7 @@ namespace MergeNav
                     break;
                 }
 
-                if ((nav[index].time - t0) < freq)
+                if ((nav[index].time - t0) < freq && index > 0)
                 {
                     index = index + 1;
                     continue;
@@ -607,6 +608,7 @@ namespace MergeNav
 
                 record = record + 1;
 
+                Module1.delete(psShape);
                 psShape = Module1.SHPCreateSimpleObject((int)Module1.SHPT_POINT, (int)1, x_data, y_data, (double*)0);
 
                 Module1.SHPWriteObject(hSHP, -1, psShape);
@@ -671,7 +673,7 @@ namespace MergeNav
                     break;
                 }
 
-                if ((nav[index].time - t0) < freq)
+                if ((nav[index].time - t0) < freq && index > 0)
                 {
                     index = index + 1;
                     continue;

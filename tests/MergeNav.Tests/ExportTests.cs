@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using MergeNav;
 using Xunit;
@@ -36,9 +37,8 @@ public class ExportTests : IDisposable
 
         string[][] shapes = ReadShapes(output + ".shp");
         Assert.Equal(3, shapes.Length);
-        // The first fix is measured against itself and fix 3 is closer than freq: both skipped.
-        // The window ends at the first fix at or after 12:05.
-        Assert.Equal(Vertices(1, 2, 4, 5, 6), shapes[0]);
+        // Fix 3 is closer than freq and skipped. The window ends at the first fix at or after 12:05.
+        Assert.Equal(Vertices(0, 1, 2, 4, 5, 6), shapes[0]);
         // The next segment starts at the last vertex of the one before and ends at the gap.
         Assert.Equal(Vertices(6, 7, 8), shapes[1]);
         Assert.Equal(Vertices(11)[0], shapes[2].Last());
@@ -49,6 +49,10 @@ public class ExportTests : IDisposable
             new[] { "153 12:20:00", "153 12:22:00" },
         }, ReadDbf(output + ".dbf"));
         Assert.Equal(Wgs84, File.ReadAllText(output + ".prj"));
+
+        // A segment length of 0 leaves no room for a second vertex: no segment, and the export ends.
+        Assert.True(Task.Run(() => Export.Write_poly_shape_file(Track, output, TimeSpan.Zero, TimeSpan.Zero, true)).Wait(10000));
+        Assert.Empty(ReadShapes(output + ".shp"));
     }
 
     [Fact]
@@ -68,7 +72,7 @@ public class ExportTests : IDisposable
     {
         Export.Write_dbf_file(Track, output, Dt, TimeSpan.FromSeconds(30));
 
-        Navigation[] kept = Track.Where((fix, i) => i != 0 && i != 3).ToArray();
+        Navigation[] kept = Track.Where((fix, i) => i != 3).ToArray();
         Assert.Equal(new[] { new[] { "Year", "Julian Day", "Hour", "Minute", "Second", "Latitude", "Longitude" } }.Concat(kept.Select(fix => new[] {
             "2020", "153", "12", fix.time.Minute.ToString(), fix.time.Second.ToString(), fix.latitude.ToString("F8"), fix.longitude.ToString("F8") })),
             ReadDbf(output + ".dbf"));
