@@ -1,7 +1,6 @@
-// Stand-in for the shapelib library that the original program had built in as Module1: the
-// shapefile and DBF functions that Export.cs calls, bound to Debian's libshp2 (libshp.so.2),
-// which does all the writing. C++'s operator new and delete are given over unmanaged memory.
-using System;
+// Stand-in for the shapelib library that the original program had built in: the shapefile and
+// DBF functions that Export.cs calls, bound to Debian's libshp2 (libshp.so.2), which does all the
+// writing.
 using System.Runtime.InteropServices;
 
 public struct SHPInfo { }
@@ -12,7 +11,7 @@ public struct SHPObject { }
 
 public enum DBFFieldType { FTString, FTInteger, FTDouble, FTLogical, FTDate, FTInvalid }
 
-public static unsafe class Module1
+public static unsafe class Shapelib
 {
     const string Library = "libshp.so.2";
 
@@ -29,20 +28,5 @@ public static unsafe class Module1
     [DllImport(Library)] public static extern int SHPWriteObject(SHPInfo* hSHP, int iShape, SHPObject* psObject);
     [DllImport(Library)] public static extern void SHPClose(SHPInfo* hSHP);
     [DllImport(Library)] public static extern void DBFClose(DBFInfo* hDBF);
-    [DllImport(Library)] static extern void SHPDestroyObject(SHPObject* psObject);
-
-    public static void* @new(uint size)
-    {
-        return Marshal.AllocHGlobal((int)size).ToPointer();
-    }
-
-    public static void delete(void* p)
-    {
-        Marshal.FreeHGlobal((IntPtr)p);
-    }
-
-    public static void delete(SHPObject* psObject)
-    {
-        SHPDestroyObject(psObject);
-    }
+    [DllImport(Library)] public static extern void SHPDestroyObject(SHPObject* psObject);
 }

@@ -409,11 +409,11 @@ namespace MergeNav
             DBFInfo* hDBF;
                         
             sbyte* charoutput = Export.S2c(output);
-            hSHP = Module1.SHPCreate(charoutput, (int)Module1.SHPT_ARC);
-            hDBF = Module1.DBFCreate(charoutput);
-            Module1.DBFAddField(hDBF, Export.S2c("StartTime"), DBFFieldType.FTString, 25, 0);
+            hSHP = Shapelib.SHPCreate(charoutput, (int)Shapelib.SHPT_ARC);
+            hDBF = Shapelib.DBFCreate(charoutput);
+            Shapelib.DBFAddField(hDBF, Export.S2c("StartTime"), DBFFieldType.FTString, 25, 0);
 
-            Module1.DBFAddField(hDBF, Export.S2c("EndTime"), DBFFieldType.FTString, 25, 0);
+            Shapelib.DBFAddField(hDBF, Export.S2c("EndTime"), DBFFieldType.FTString, 25, 0);
                        
             Int32 size;
 
@@ -421,8 +421,8 @@ namespace MergeNav
 
             double* y_data, x_data;
 
-            x_data = (double*)Module1.@new((uint)(size * sizeof(double)));
-            y_data = (double*)Module1.@new((uint)(size * sizeof(double)));
+            x_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
+            y_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
 
             // t0 always holds the time of the last used fix, or of the first fix before any is
             // used.
@@ -491,14 +491,14 @@ namespace MergeNav
                 if (point_size > 1)
                 {
 
-                    Module1.DBFWriteStringAttribute(hDBF, record, (int)0, Export.S2c(te.DayOfYear.ToString() + " " + te.ToString("HH:mm:ss")));  
+                    Shapelib.DBFWriteStringAttribute(hDBF, record, (int)0, Export.S2c(te.DayOfYear.ToString() + " " + te.ToString("HH:mm:ss")));  
 
-                    Module1.DBFWriteStringAttribute(hDBF, record, (int)1, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss"))); 
+                    Shapelib.DBFWriteStringAttribute(hDBF, record, (int)1, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss"))); 
 
-                    Module1.delete(psShape);
-                    psShape = Module1.SHPCreateSimpleObject((int)Module1.SHPT_ARC, (int)point_size, x_data, y_data, (double*)0);
+                    Shapelib.SHPDestroyObject(psShape);
+                    psShape = Shapelib.SHPCreateSimpleObject((int)Shapelib.SHPT_ARC, (int)point_size, x_data, y_data, (double*)0);
 
-                    Module1.SHPWriteObject(hSHP, -1, psShape);
+                    Shapelib.SHPWriteObject(hSHP, -1, psShape);
 
                     record = record + 1;
 
@@ -528,14 +528,14 @@ namespace MergeNav
 
             }
 
-            Module1.SHPClose(hSHP);
-            Module1.DBFClose(hDBF);
+            Shapelib.SHPClose(hSHP);
+            Shapelib.DBFClose(hDBF);
 
             WriteProjectionFile(output, datum);
 
-            Module1.delete(x_data);
-            Module1.delete(y_data);
-            Module1.delete(psShape);
+            Marshal.FreeHGlobal((IntPtr)x_data);
+            Marshal.FreeHGlobal((IntPtr)y_data);
+            Shapelib.SHPDestroyObject(psShape);
 
         }
 
@@ -549,19 +549,19 @@ namespace MergeNav
             DBFInfo* hDBF;
                         
             sbyte* charoutput = Export.S2c(output);
-            hSHP = Module1.SHPCreate(charoutput, (int)Module1.SHPT_POINT);
-            hDBF = Module1.DBFCreate(charoutput);
-            Module1.DBFAddField(hDBF, Export.S2c("Time"), DBFFieldType.FTString,25, 0);
-            Module1.DBFAddField(hDBF, Export.S2c("Latitude"), DBFFieldType.FTDouble, 15, 8);
-            Module1.DBFAddField(hDBF, Export.S2c("Longitude"), DBFFieldType.FTDouble, 15, 8);
+            hSHP = Shapelib.SHPCreate(charoutput, (int)Shapelib.SHPT_POINT);
+            hDBF = Shapelib.DBFCreate(charoutput);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Time"), DBFFieldType.FTString,25, 0);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Latitude"), DBFFieldType.FTDouble, 15, 8);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Longitude"), DBFFieldType.FTDouble, 15, 8);
             Int32 size;
 
             size = nav.Length;
 
             double* y_data, x_data;
 
-            x_data = (double*)Module1.@new((uint)(size * sizeof(double)));
-            y_data = (double*)Module1.@new((uint)(size * sizeof(double)));
+            x_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
+            y_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
 
             DateTime t0 = nav[0].time;
 
@@ -600,18 +600,18 @@ namespace MergeNav
                                 
                 // The time is written as day-of-year followed by HH:mm:ss. Records are numbered in
                 // the same order as the shapes, so row n describes shape n.
-                Module1.DBFWriteStringAttribute(hDBF, record, (int)0, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss")));
+                Shapelib.DBFWriteStringAttribute(hDBF, record, (int)0, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss")));
                 
-                Module1.DBFWriteDoubleAttribute(hDBF, record, (int)1, y_data[0]);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)1, y_data[0]);
 
-                Module1.DBFWriteDoubleAttribute(hDBF, record, (int)2, x_data[0]);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)2, x_data[0]);
 
                 record = record + 1;
 
-                Module1.delete(psShape);
-                psShape = Module1.SHPCreateSimpleObject((int)Module1.SHPT_POINT, (int)1, x_data, y_data, (double*)0);
+                Shapelib.SHPDestroyObject(psShape);
+                psShape = Shapelib.SHPCreateSimpleObject((int)Shapelib.SHPT_POINT, (int)1, x_data, y_data, (double*)0);
 
-                Module1.SHPWriteObject(hSHP, -1, psShape);
+                Shapelib.SHPWriteObject(hSHP, -1, psShape);
                 
                 
 
@@ -624,13 +624,13 @@ namespace MergeNav
 
 
             }
-            Module1.SHPClose(hSHP);
-            Module1.DBFClose(hDBF);
+            Shapelib.SHPClose(hSHP);
+            Shapelib.DBFClose(hDBF);
 
             WriteProjectionFile(output, datum);
-            Module1.delete(x_data);
-            Module1.delete(y_data);
-            Module1.delete(psShape);
+            Marshal.FreeHGlobal((IntPtr)x_data);
+            Marshal.FreeHGlobal((IntPtr)y_data);
+            Shapelib.SHPDestroyObject(psShape);
 
             
             
@@ -646,16 +646,16 @@ namespace MergeNav
             DBFInfo* hDBF;
                         
             sbyte* charoutput = Export.S2c(output);
-            hDBF = Module1.DBFCreate(charoutput);
-            Module1.DBFAddField(hDBF, Export.S2c("Year"), DBFFieldType.FTInteger, 4, 0);
+            hDBF = Shapelib.DBFCreate(charoutput);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Year"), DBFFieldType.FTInteger, 4, 0);
             // The field name contains a space. The 4-character width holds a day of year up to 366
             // and a year up to 9999.
-            Module1.DBFAddField(hDBF, Export.S2c("Julian Day"), DBFFieldType.FTInteger, 4, 0);
-            Module1.DBFAddField(hDBF, Export.S2c("Hour"), DBFFieldType.FTInteger, 4, 0);
-            Module1.DBFAddField(hDBF, Export.S2c("Minute"), DBFFieldType.FTInteger, 4, 0);
-            Module1.DBFAddField(hDBF, Export.S2c("Second"), DBFFieldType.FTInteger, 4, 0);
-            Module1.DBFAddField(hDBF, Export.S2c("Latitude"), DBFFieldType.FTDouble, 15, 8);
-            Module1.DBFAddField(hDBF, Export.S2c("Longitude"), DBFFieldType.FTDouble, 15, 8);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Julian Day"), DBFFieldType.FTInteger, 4, 0);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Hour"), DBFFieldType.FTInteger, 4, 0);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Minute"), DBFFieldType.FTInteger, 4, 0);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Second"), DBFFieldType.FTInteger, 4, 0);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Latitude"), DBFFieldType.FTDouble, 15, 8);
+            Shapelib.DBFAddField(hDBF, Export.S2c("Longitude"), DBFFieldType.FTDouble, 15, 8);
 
            
 
@@ -691,19 +691,19 @@ namespace MergeNav
                 index = index + 1;
 
 
-                Module1.DBFWriteIntegerAttribute(hDBF, record, (int)0, t0.Year);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)0, t0.Year);
 
-                Module1.DBFWriteIntegerAttribute(hDBF, record, (int)1, t0.DayOfYear);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)1, t0.DayOfYear);
 
-                Module1.DBFWriteIntegerAttribute(hDBF, record, (int)2, t0.Hour);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)2, t0.Hour);
 
-                Module1.DBFWriteIntegerAttribute(hDBF, record, (int)3, t0.Minute);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)3, t0.Minute);
 
-                Module1.DBFWriteIntegerAttribute(hDBF, record, (int)4, t0.Second);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)4, t0.Second);
 
-                Module1.DBFWriteDoubleAttribute(hDBF, record, (int)5, y_data);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)5, y_data);
 
-                Module1.DBFWriteDoubleAttribute(hDBF, record, (int)6, x_data);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)6, x_data);
 
                 record = record + 1;
 
@@ -713,7 +713,7 @@ namespace MergeNav
                 }
 
             }
-            Module1.DBFClose(hDBF);
+            Shapelib.DBFClose(hDBF);
         }
 
 
