@@ -350,11 +350,11 @@ namespace MergeNav
                 current_exped_number = current_index;
 
                 
-                int year = ((Expedition)current_nav.expeditions[current_index]).EXPED_YEAR;
+                int year = current_nav.expeditions[current_index].EXPED_YEAR;
 
               
                 
-                this.label_exped_info.Text = " Year  =>" + year.ToString() + " Vehicle =>" + ((Expedition)this.current_nav.expeditions[current_exped_number]).EXPED_VEHICLE_NAME + " Datum => " + current_nav.expeditions[current_exped_number].DATUM  ;
+                this.label_exped_info.Text = " Year  =>" + year.ToString() + " Vehicle =>" + this.current_nav.expeditions[current_exped_number].EXPED_VEHICLE_NAME + " Datum => " + current_nav.expeditions[current_exped_number].DATUM  ;
 
                 int p_yr = current_nav.expeditions[current_exped_number].EXPED_YEAR;
                 // Base file name is code_year_vehicle_datum. The export handlers strip "/" from it
@@ -409,7 +409,7 @@ namespace MergeNav
             DBFInfo* hDBF;
                         
             sbyte* charoutput = Export.S2c(output);
-            hSHP = Shapelib.SHPCreate(charoutput, (int)Shapelib.SHPT_ARC);
+            hSHP = Shapelib.SHPCreate(charoutput, Shapelib.SHPT_ARC);
             hDBF = Shapelib.DBFCreate(charoutput);
             Shapelib.DBFAddField(hDBF, Export.S2c("StartTime"), DBFFieldType.FTString, 25, 0);
 
@@ -491,12 +491,12 @@ namespace MergeNav
                 if (point_size > 1)
                 {
 
-                    Shapelib.DBFWriteStringAttribute(hDBF, record, (int)0, Export.S2c(te.DayOfYear.ToString() + " " + te.ToString("HH:mm:ss")));  
+                    Shapelib.DBFWriteStringAttribute(hDBF, record, 0, Export.S2c(te.DayOfYear.ToString() + " " + te.ToString("HH:mm:ss")));  
 
-                    Shapelib.DBFWriteStringAttribute(hDBF, record, (int)1, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss"))); 
+                    Shapelib.DBFWriteStringAttribute(hDBF, record, 1, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss"))); 
 
                     Shapelib.SHPDestroyObject(psShape);
-                    psShape = Shapelib.SHPCreateSimpleObject((int)Shapelib.SHPT_ARC, (int)point_size, x_data, y_data, (double*)0);
+                    psShape = Shapelib.SHPCreateSimpleObject(Shapelib.SHPT_ARC, point_size, x_data, y_data, null);
 
                     Shapelib.SHPWriteObject(hSHP, -1, psShape);
 
@@ -549,7 +549,7 @@ namespace MergeNav
             DBFInfo* hDBF;
                         
             sbyte* charoutput = Export.S2c(output);
-            hSHP = Shapelib.SHPCreate(charoutput, (int)Shapelib.SHPT_POINT);
+            hSHP = Shapelib.SHPCreate(charoutput, Shapelib.SHPT_POINT);
             hDBF = Shapelib.DBFCreate(charoutput);
             Shapelib.DBFAddField(hDBF, Export.S2c("Time"), DBFFieldType.FTString,25, 0);
             Shapelib.DBFAddField(hDBF, Export.S2c("Latitude"), DBFFieldType.FTDouble, 15, 8);
@@ -600,16 +600,16 @@ namespace MergeNav
                                 
                 // The time is written as day-of-year followed by HH:mm:ss. Records are numbered in
                 // the same order as the shapes, so row n describes shape n.
-                Shapelib.DBFWriteStringAttribute(hDBF, record, (int)0, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss")));
+                Shapelib.DBFWriteStringAttribute(hDBF, record, 0, Export.S2c(t0.DayOfYear.ToString() + " " + t0.ToString("HH:mm:ss")));
                 
-                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)1, y_data[0]);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, 1, y_data[0]);
 
-                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)2, x_data[0]);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, 2, x_data[0]);
 
                 record = record + 1;
 
                 Shapelib.SHPDestroyObject(psShape);
-                psShape = Shapelib.SHPCreateSimpleObject((int)Shapelib.SHPT_POINT, (int)1, x_data, y_data, (double*)0);
+                psShape = Shapelib.SHPCreateSimpleObject(Shapelib.SHPT_POINT, 1, x_data, y_data, null);
 
                 Shapelib.SHPWriteObject(hSHP, -1, psShape);
                 
@@ -691,19 +691,19 @@ namespace MergeNav
                 index = index + 1;
 
 
-                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)0, t0.Year);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, 0, t0.Year);
 
-                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)1, t0.DayOfYear);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, 1, t0.DayOfYear);
 
-                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)2, t0.Hour);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, 2, t0.Hour);
 
-                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)3, t0.Minute);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, 3, t0.Minute);
 
-                Shapelib.DBFWriteIntegerAttribute(hDBF, record, (int)4, t0.Second);
+                Shapelib.DBFWriteIntegerAttribute(hDBF, record, 4, t0.Second);
 
-                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)5, y_data);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, 5, y_data);
 
-                Shapelib.DBFWriteDoubleAttribute(hDBF, record, (int)6, x_data);
+                Shapelib.DBFWriteDoubleAttribute(hDBF, record, 6, x_data);
 
                 record = record + 1;
 
