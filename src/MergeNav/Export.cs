@@ -344,22 +344,17 @@ namespace MergeNav
         {
             if (comboBox1.SelectedIndex >=0)
             {
-                int current_index = comboBox1.SelectedIndex;
+                current_exped_number = comboBox1.SelectedIndex;
 
-    
-                current_exped_number = current_index;
-
-                
-                int year = current_nav.expeditions[current_index].EXPED_YEAR;
+                int year = current_nav.expeditions[current_exped_number].EXPED_YEAR;
 
               
                 
                 this.label_exped_info.Text = " Year  =>" + year.ToString() + " Vehicle =>" + this.current_nav.expeditions[current_exped_number].EXPED_VEHICLE_NAME + " Datum => " + current_nav.expeditions[current_exped_number].DATUM  ;
 
-                int p_yr = current_nav.expeditions[current_exped_number].EXPED_YEAR;
                 // Base file name is code_year_vehicle_datum. The export handlers strip "/" from it
                 // before building the path.
-                output_root = current_nav.expeditions[current_exped_number].EXPED_CD + "_" + p_yr.ToString() + "_" + current_nav.expeditions[current_exped_number].EXPED_VEHICLE_NAME + "_" + current_nav.expeditions[current_exped_number].DATUM;
+                output_root = current_nav.expeditions[current_exped_number].EXPED_CD + "_" + year.ToString() + "_" + current_nav.expeditions[current_exped_number].EXPED_VEHICLE_NAME + "_" + current_nav.expeditions[current_exped_number].DATUM;
                 
             }
         }
@@ -415,14 +410,10 @@ namespace MergeNav
 
             Shapelib.DBFAddField(hDBF, Export.S2c("EndTime"), DBFFieldType.FTString, 25, 0);
                        
-            Int32 size;
-
-            size = nav.Length;
-
             double* y_data, x_data;
 
-            x_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
-            y_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
+            x_data = (double*)Marshal.AllocHGlobal(nav.Length * sizeof(double)).ToPointer();
+            y_data = (double*)Marshal.AllocHGlobal(nav.Length * sizeof(double)).ToPointer();
 
             // t0 always holds the time of the last used fix, or of the first fix before any is
             // used.
@@ -554,14 +545,10 @@ namespace MergeNav
             Shapelib.DBFAddField(hDBF, Export.S2c("Time"), DBFFieldType.FTString,25, 0);
             Shapelib.DBFAddField(hDBF, Export.S2c("Latitude"), DBFFieldType.FTDouble, 15, 8);
             Shapelib.DBFAddField(hDBF, Export.S2c("Longitude"), DBFFieldType.FTDouble, 15, 8);
-            Int32 size;
-
-            size = nav.Length;
-
             double* y_data, x_data;
 
-            x_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
-            y_data = (double*)Marshal.AllocHGlobal(size * sizeof(double)).ToPointer();
+            x_data = (double*)Marshal.AllocHGlobal(nav.Length * sizeof(double)).ToPointer();
+            y_data = (double*)Marshal.AllocHGlobal(nav.Length * sizeof(double)).ToPointer();
 
             DateTime t0 = nav[0].time;
 
@@ -730,27 +717,9 @@ namespace MergeNav
 
                 bool datum = true;
                 
-                string output_root_modified;
+                TimeSpan fix_freq = new TimeSpan(0, 0, Convert.ToInt32(numericUpDown_fix_frequency.Value));
 
-                
-                    
-                
-                decimal fix_freq_value;
-
-                TimeSpan fix_freq;
-
-                fix_freq_value = numericUpDown_fix_frequency.Value;
-
-                fix_freq = new TimeSpan(0, 0, Convert.ToInt32(fix_freq_value));
-               
-
-                decimal poly_line_length;
-
-                TimeSpan poly_seg_length;
-
-                poly_line_length = numericUpDown_poly_seg_length.Value;
-
-                poly_seg_length = new TimeSpan(0, 0, Convert.ToInt32(poly_line_length));
+                TimeSpan poly_seg_length = new TimeSpan(0, 0, Convert.ToInt32(numericUpDown_poly_seg_length.Value));
                
                 Navigation[] nav=current_nav.expeditions[current_exped_number].NAVIGATION;
 
@@ -758,16 +727,11 @@ namespace MergeNav
 
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    {
-                        // A "/" in the code, vehicle or datum would otherwise be read as a
-                        // directory separator in the output path. The stripped value is stored
-                        // back, so repeating this step has no further effect.
-                        output_root_modified = output_root.Replace("/", "");
-                        output_root = output_root_modified;
-                        outputfilename = Path.Combine(folderBrowserDialog1.SelectedPath, output_root);
-                       
-                    }
-                     datum = true;
+                    // A "/" in the code, vehicle or datum would otherwise be read as a
+                    // directory separator in the output path. The stripped value is stored
+                    // back, so repeating this step has no further effect.
+                    output_root = output_root.Replace("/", "");
+                    outputfilename = Path.Combine(folderBrowserDialog1.SelectedPath, output_root);
 
                     // NAD83 stays selected by default, which keeps datum true and so writes the
                     // WGS 1984 .prj text.
@@ -818,27 +782,9 @@ namespace MergeNav
             {
                 string outputfilename;
 
-               
+                TimeSpan fix_freq = new TimeSpan(0, 0, Convert.ToInt32(numericUpDown_ascii_fix_frequency.Value));
 
-                string output_root_modified;
-
-
-                decimal fix_freq_value;
-
-                TimeSpan fix_freq;
-
-                fix_freq_value = numericUpDown_ascii_fix_frequency.Value;
-
-                fix_freq = new TimeSpan(0, 0, Convert.ToInt32(fix_freq_value));
-
-
-                decimal poly_line_length;
-
-                TimeSpan poly_seg_length;
-
-                poly_line_length = numericUpDown_poly_seg_length.Value;
-
-                poly_seg_length = new TimeSpan(0, 0, Convert.ToInt32(poly_line_length));
+                TimeSpan poly_seg_length = new TimeSpan(0, 0, Convert.ToInt32(numericUpDown_poly_seg_length.Value));
 
                  
                Navigation[] nav=current_nav.expeditions[current_exped_number].NAVIGATION;
@@ -849,16 +795,11 @@ namespace MergeNav
 
                if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                {
-                   {
-                       output_root_modified = output_root.Replace("/", "");
+                   output_root = output_root.Replace("/", "");
 
-                       output_root = output_root_modified;
+                   outputfilename = Path.Combine(folderBrowserDialog1.SelectedPath, output_root);
 
-                       outputfilename = Path.Combine(folderBrowserDialog1.SelectedPath, output_root);
-
-                   }
-                   
-                       Write_dbf_file(nav, outputfilename, poly_seg_length, fix_freq);
+                   Write_dbf_file(nav, outputfilename, poly_seg_length, fix_freq);
            
                }
             }
