@@ -19,7 +19,7 @@ namespace MergeNav
             wms_url_changed = false;
             // Copy the designer defaults so both values are usable even when neither box is
             // edited.
-            wms_url = textBox_wms_url.Text;
+            wms_url = comboBox_wms_url.Text;
             nav_file = textBox_updated_nav_file.Text;
             apply_changes = false;
         }
@@ -53,7 +53,7 @@ namespace MergeNav
             this.label2 = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.textBox_wms_url = new System.Windows.Forms.ComboBox();
+            this.comboBox_wms_url = new System.Windows.Forms.ComboBox();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.SuspendLayout();
             // 
@@ -107,22 +107,22 @@ namespace MergeNav
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
-            // textBox_wms_url
+            // comboBox_wms_url
             // 
-            this.textBox_wms_url.FormattingEnabled = true;
-            this.textBox_wms_url.Items.AddRange(new object[] {
+            this.comboBox_wms_url.FormattingEnabled = true;
+            this.comboBox_wms_url.Items.AddRange(new object[] {
             "http://www.gebco.net/data_and_products/gebco_web_services/web_map_service/mapserv?",
              "http://gdr.survey.example/wmsconnector/com.esri.wms.Esrimap/multibeam_bathymetry?",
              "http://gdr.survey.example/wmsconnector/com.esri.wms.Esrimap/ed_pad_e?",
              "http://wms.survey.example/dapwms/wms.aspx?",
              "http://gdr.survey.example/wmsconnector/com.esri.wms.Esrimap/geochron?"});
-            this.textBox_wms_url.Location = new System.Drawing.Point(12, 101);
-            this.textBox_wms_url.Name = "textBox_wms_url";
-            this.textBox_wms_url.Size = new System.Drawing.Size(580, 21);
-            this.textBox_wms_url.TabIndex = 6;
-            this.textBox_wms_url.Text = "http://www.gebco.net/data_and_products/gebco_web_services/web_map_service/mapserv?";
-            this.textBox_wms_url.SelectionChangeCommitted += new System.EventHandler(this.textBox_wms_url_TextChanged);
-            this.textBox_wms_url.TextChanged += new System.EventHandler(this.textBox_wms_url_TextChanged);
+            this.comboBox_wms_url.Location = new System.Drawing.Point(12, 101);
+            this.comboBox_wms_url.Name = "comboBox_wms_url";
+            this.comboBox_wms_url.Size = new System.Drawing.Size(580, 21);
+            this.comboBox_wms_url.TabIndex = 6;
+            this.comboBox_wms_url.Text = "http://www.gebco.net/data_and_products/gebco_web_services/web_map_service/mapserv?";
+            this.comboBox_wms_url.SelectionChangeCommitted += new System.EventHandler(this.comboBox_wms_url_TextChanged);
+            this.comboBox_wms_url.TextChanged += new System.EventHandler(this.comboBox_wms_url_TextChanged);
             // 
             // settings
             // 
@@ -130,7 +130,7 @@ namespace MergeNav
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(604, 134);
             this.ControlBox = false;
-            this.Controls.Add(this.textBox_wms_url);
+            this.Controls.Add(this.comboBox_wms_url);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.label2);
@@ -150,7 +150,7 @@ namespace MergeNav
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.ComboBox textBox_wms_url;
+        private System.Windows.Forms.ComboBox comboBox_wms_url;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
 
         private void label1_Click(object sender, System.EventArgs e)
@@ -177,9 +177,9 @@ namespace MergeNav
         /// typing one both update wms_url. The flag stays true even if the text is put back to its
         /// starting value.
         /// </summary>
-        private void textBox_wms_url_TextChanged(object sender, System.EventArgs e)
+        private void comboBox_wms_url_TextChanged(object sender, System.EventArgs e)
         {
-            wms_url = textBox_wms_url.Text;
+            wms_url = comboBox_wms_url.Text;
             wms_url_changed = true;
         }
         
